@@ -1,0 +1,9 @@
+using UIKit;
+
+namespace Shared
+{
+    public static class Application
+    {
+        public static UIViewController currentVC;
+    }
+}
