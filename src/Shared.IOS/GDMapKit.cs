@@ -10,9 +10,9 @@ namespace Shared
         {
             GDMapViewController controller = new GDMapViewController();
             controller.TitleName = titleName;
-            controller.MSaveButtonCallBack += delegate (double arg1, double arg2, int arg3, string arg4)
+            controller.MSaveButtonCallBack += delegate (double latitude, double longitude, int radius, string address)
             {
-                action?.Invoke(arg1, arg2, arg3, arg4);
+                action?.Invoke(latitude, longitude, radius, address);
             };
             Application.currentVC.NavigationController.PushViewController(controller, true);
             if (bSetHome && mLatitude != 0 && mLongitude != 0)
@@ -24,7 +24,7 @@ namespace Shared
         }
         public static void setGDApiKey(string KEY)
         {
-            Shared.IOS.TBL.AMapServices.SharedServices.ApiKey = KEY;
+            AMapServices.SharedServices.ApiKey = KEY;
         }
     }
 
