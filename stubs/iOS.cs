@@ -40,12 +40,12 @@ namespace Shared.IOS.TBL
 {
     public class CropImageUtlis
     {
-        // What the camera or the photo library hands over; null when the user cancels.
+        // What the camera or photo library gives; null if cancelled.
         public static string Camera, Library;
 
         public CropImageUtlis(UIViewController controller, int type, string fileName, int ratioX, int ratioY, Action<NSString> callback)
         {
-            string picture = type == 101 ? Camera : Library;
+            string picture = type == CropImage.TypeCamera ? Camera : Library;
             if (picture != null)
             {
                 File.Copy(picture, fileName, true);
